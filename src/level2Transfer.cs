@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class level2Transfer : MonoBehaviour {
+    public static int levelToload = 1;
+    
+    public void loadTheLevel() {
+		// Banks this level's experience into the running total before leaving.
+		destroyedCounterAndExperience.finalExperiencePoints += destroyedCounterAndExperience.experiencepoints;
+		Application.LoadLevel(level2Transfer.levelToload);
+    }
+	public void RestartTheLevel() {
+		destroyedCounterAndExperience.allShips = 0;
+		destroyedCounterAndExperience.experiencepoints = 0;
+		// Scene 1 reloads as is; any other value loads the next index.
+		int x = destroyedCounterAndExperience.levelconterAdjust;
+		if (x == 1) {
+			Application.LoadLevel(x);
+		} else {
+			Application.LoadLevel(x + 1);
+		}
+
+	}
+	public void MainMenu() {
+		Application.LoadLevel(0);
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class promotingScript : MonoBehaviour {
+	public GameObject reliefer1;
+	int experiencePoints;
+	Transform playerPosition;
+	// Use this for initialization
+	void Start () {
+		// Helper appears only past 250 experience; from 450 it gets a 1 s timer instead of 3 s.
+		experiencePoints = destroyedCounterAndExperience.finalExperiencePoints;
+		if (experiencePoints > 250 && experiencePoints < 450) {
+			GameObject dd = Instantiate(reliefer1, transform.position, Quaternion.identity) as GameObject;
+			// false keeps its local values, so it sits relative to this object.
+			dd.transform.SetParent(gameObject.transform, false);
+			ReleiferScript.timer = 3f;
+		} 
+		if (experiencePoints >= 450) {
+			GameObject dd = Instantiate(reliefer1, transform.position, Quaternion.identity) as GameObject;
+			dd.transform.SetParent(gameObject.transform, false);
+			ReleiferScript.timer = 1f;
+		}
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
