@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+// The engine and the scripts keep static state, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Sets up what a scene file would hold: objects and prefabs with their scripts, then runs frames
+/// of 1/60 s.
+/// </summary>
+static class Scene
+{
+    // A new run of the game in scene index: time running, no key held, nothing built by the host.
+    public static void Open(int index)
+    {
+        Time.timeScale = 1f;
+        Input.SetAxis("Horizontal", 0f);
+        SceneHost.sceneBuilder = null;
+        SceneHost.OpenScene(index);
+    }
+
+    // An object of the open scene at (x, y), with a trigger box of that size when size is above 0.
+    public static GameObject Make(string name, float x = 0f, float y = 0f, float size = 0f)
+    {
+        return Box(new GameObject(name), x, y, size);
+    }
+
+    public static GameObject Prefab(string name, float size = 1f)
+    {
+        return Box(SceneHost.MakePrefab(name), 0f, 0f, size);
+    }
+
+    public static T Add<T>(this GameObject item, Action<T> set = null) where T : Component, new()
+    {
+        T part = item.AddComponent<T>();
+        set?.Invoke(part);
+        return part;
+    }
+
+    public static void Run(float seconds)
+    {
+        for (int frame = 0; frame < Math.Round(seconds * 60f); frame++)
+        {
+            SceneHost.RunFrame(1f / 60f);
+        }
+    }
+
+    public static int Count(string name)
+    {
+        return SceneHost.sceneObjects.Count(item => item.name == name);
+    }
+
+    private static GameObject Box(GameObject item, float x, float y, float size)
+    {
+        item.transform.position = new Vector3(x, y, 0f);
+        if (size > 0f)
+        {
+            item.AddComponent<Collider>().size = new Vector3(size, size, 1f);
+        }
+        return item;
+    }
+}
