@@ -47,6 +47,19 @@ static class Scene
         }
     }
 
+    public static void Frame()
+    {
+        SceneHost.RunFrame(1f / 60f);
+    }
+
+    // Presses a button as the UI would and returns the scene open after that frame.
+    public static int Press(Action button)
+    {
+        button();
+        Frame();
+        return Application.loadedLevel;
+    }
+
     public static int Count(string name)
     {
         return SceneHost.sceneObjects.Count(item => item.name == name);

@@ -35,7 +35,6 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component, new()
         {
             T part = new T();
-            part.gameObject = this;
             Attach(part);
             if (inScene)
             {
@@ -47,6 +46,7 @@ namespace UnityEngine
         // A RectTransform takes the place of the plain Transform, as on Unity's UI objects.
         internal void Attach(Component part)
         {
+            part.gameObject = this;
             if (part is Transform)
             {
                 components.Remove(transform);

@@ -18,7 +18,6 @@ namespace UnityEngine
             foreach (Component part in original.components)
             {
                 Component copy = (Component)part.MemberwiseClone();
-                copy.gameObject = clone;
                 if (copy is Behaviour)
                 {
                     ((Behaviour)copy).started = false;
