@@ -12,6 +12,8 @@ using UnityEngine.SceneManagement;
 /// </summary>
 static class Scene
 {
+    private static readonly GameObject bolletPrefab = Prefab("Bollet", 0.3f);
+
     // A new run of the game in scene index: time running, no key held, nothing built by the host.
     public static void Open(int index)
     {
@@ -30,6 +32,23 @@ static class Scene
     public static GameObject Prefab(string name, float size = 1f)
     {
         return Box(SceneHost.MakePrefab(name), 0f, 0f, size);
+    }
+
+    // The ship, as the scripts find it: named "Player", with a box of 1.
+    public static GameObject Player(float x = 0f, float y = 0f)
+    {
+        return Make("Player", x, y, 1f);
+    }
+
+    // Player bullets, one a frame, each a "Bollet" clone put on the target.
+    public static void Shoot(GameObject target, int times)
+    {
+        for (int shot = 0; shot < times; shot++)
+        {
+            GameObject bollet = UnityEngine.Object.Instantiate(bolletPrefab, target.transform.position, Quaternion.identity);
+            Frame();
+            UnityEngine.Object.Destroy(bollet);
+        }
     }
 
     public static T Add<T>(this GameObject item, Action<T> set = null) where T : Component, new()

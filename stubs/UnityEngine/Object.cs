@@ -31,7 +31,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Removes obj that many seconds of game time later, at the end of a frame; null, or an
-        /// object already going, is left alone.
+        /// object already destroyed, is left alone.
         /// </summary>
         public static void Destroy(Object obj, float t = 0f)
         {
