@@ -3,37 +3,12 @@ using Xunit;
 
 public class EnemyTests
 {
-    // Opens a level with the Player at (px, 0) and returns a prefab carrying script T, whose
-    // enemy shots are inert "YelloBullet" clones to count.
-    private static GameObject Level<T>(float px, System.Action<T> set = null) where T : MonoBehaviour, new()
-    {
-        Scene.Open(4);
-        healthBarController.editting = 1f;
-        destroyedCounterAndExperience.allShips = destroyedCounterAndExperience.experiencepoints = 0;
-        Scene.Player(px);
-        GameObject prefab = Scene.Prefab("Enemy", 1f);
-        prefab.Add<T>(set);
-        foreach (System.Reflection.FieldInfo field in typeof(T).GetFields())
-        {
-            if (field.FieldType == typeof(GameObject))
-            {
-                field.SetValue(prefab.GetComponent<T>(), Scene.Prefab(field.Name == "healthAddition" ? "FixIcon" : "YelloBullet", 0f));
-            }
-        }
-        return prefab;
-    }
-
-    private static GameObject Spawn(GameObject prefab, float x, float y)
-    {
-        return Object.Instantiate(prefab, new Vector3(x, y, 0f), Quaternion.identity);
-    }
-
     // Green and red ships: close on the player above y 7, follow its x along y 7, fire each second,
     // and die to a number of hits, freeing a spawner place.
     private static void FollowingShip<T>(float followSpeed, int hits, int experience) where T : MonoBehaviour, new()
     {
-        GameObject prefab = Level<T>(4f);
-        GameObject ship = Spawn(prefab, 0f, 7.5f);
+        GameObject prefab = Scene.Level<T>(4f);
+        GameObject ship = Scene.Spawn(prefab, 0f, 7.5f);
         Scene.Run(0.1f);
         Assert.True(ship.transform.position.y < 7.5f && ship.transform.position.x > 0f);
         Scene.Run(0.9f);
@@ -41,7 +16,7 @@ public class EnemyTests
         float x = ship.transform.position.x;
         Scene.Run(0.5f);
         Assert.Equal(x + followSpeed * 0.5f, ship.transform.position.x, 1);
-        Assert.Equal(1, Scene.Count("YelloBullet(Clone)"));
+        Assert.Equal(1, Scene.Count("yellowBullet(Clone)"));
 
         SimpleGameBrain.allowedShips = gameBrain2Script.destroyedGreanShips = 2;
         Scene.Shoot(ship, hits - 1);
@@ -67,10 +42,10 @@ public class EnemyTests
     [Fact]
     public void J14_ChasingShipFiresAboveSevenDropsBelowAndRamsThePlayer()
     {
-        GameObject prefab = Level<enemy3Controller>(0f);
-        GameObject high = Spawn(prefab, -8f, 20f);
-        GameObject diver = Spawn(prefab, 0f, 9f);
-        GameObject target = Spawn(prefab, 8f, 3f);
+        GameObject prefab = Scene.Level<enemy3Controller>(0f);
+        GameObject high = Scene.Spawn(prefab, -8f, 20f);
+        GameObject diver = Scene.Spawn(prefab, 0f, 9f);
+        GameObject target = Scene.Spawn(prefab, 8f, 3f);
         Scene.Shoot(target, 3);
         Assert.True(target == null);
         Assert.Equal((1, 1), (destroyedCounterAndExperience.allShips, destroyedCounterAndExperience.experiencepoints));
@@ -79,7 +54,7 @@ public class EnemyTests
         Scene.Run(1.5f);
         Assert.True(diver == null);
         Assert.Equal(0.95f, healthBarController.editting, 3);
-        Assert.Equal(2, Scene.Count("YelloBullet(Clone)"));
+        Assert.Equal(2, Scene.Count("yellowBullet(Clone)"));
         Scene.Run(1.3f);
         Assert.True(high == null);
         Assert.Equal(1, destroyedCounterAndExperience.allShips);
@@ -88,12 +63,12 @@ public class EnemyTests
     [Fact]
     public void J15_LaserShipHoldsOneLaserOverThePlayer()
     {
-        GameObject prefab = Level<enemy2Behave>(0f, e => e.health = 10f);
+        GameObject prefab = Scene.Level<enemy2Behave>(0f, e => e.health = 10f);
         GameObject laser = Scene.Prefab("Laser", 0f);
         laser.Add<Collider>().size = new Vector3(0.5f, 14f, 1f);
         laser.Add<laserBehave>(l => l.desapear = 2f);
         prefab.GetComponent<enemy2Behave>().laserWeapon = laser;
-        GameObject ship = Spawn(prefab, 0f, 9f);
+        GameObject ship = Scene.Spawn(prefab, 0f, 9f);
         Scene.Run(0.5f);
         Assert.Equal(1, Scene.Count("Laser(Clone)"));
         float health = healthBarController.editting;
@@ -103,7 +78,7 @@ public class EnemyTests
         Assert.Equal(0, Scene.Count("Laser(Clone)"));
 
         destroyedCounterAndExperience.terrtleEnemy = 0;
-        GameObject shot = Spawn(prefab, 5f, 9f);
+        GameObject shot = Scene.Spawn(prefab, 5f, 9f);
         Scene.Run(0.5f);
         Scene.Shoot(shot, 2);
         Assert.True(shot == null && Scene.Count("Laser(Clone)") == 0);
@@ -117,25 +92,25 @@ public class EnemyTests
     [Fact]
     public void J16_SpeedyShipCrossesFiringAheadOfThePlayer()
     {
-        GameObject prefab = Level<blueEnemyBehave>(0f);
-        GameObject ship = Spawn(prefab, -15f, 8f);
+        GameObject prefab = Scene.Level<blueEnemyBehave>(0f);
+        GameObject ship = Scene.Spawn(prefab, -15f, 8f);
         gameBrain2Script.speedyDown = 0;
         Scene.Run(1f);
         Assert.Equal(-5f, ship.transform.position.x, 1);
         Scene.Run(2.9f);
-        Assert.Equal(2, Scene.Count("YelloBullet(Clone)"));
+        Assert.Equal(2, Scene.Count("YellowBullet(Clone)"));
         Scene.Run(0.2f);
         Assert.True(ship == null);
-        Scene.Shoot(Spawn(prefab, 0f, 8f), 1);
+        Scene.Shoot(Scene.Spawn(prefab, 0f, 8f), 1);
         Assert.Equal((1, 1, 2), (gameBrain2Script.speedyDown, destroyedCounterAndExperience.allShips, destroyedCounterAndExperience.experiencepoints));
     }
 
     // Bats and rocks fall on the player and take a number of hits; neither lives long.
     private static void FallingObject<T>(float speed, int hits, bool goesOnTouch, float lifetime) where T : MonoBehaviour, new()
     {
-        GameObject prefab = Level<T>(0f);
-        GameObject falling = Spawn(prefab, 0f, speed * 0.5f);
-        GameObject target = Spawn(prefab, 5f, 20f);
+        GameObject prefab = Scene.Level<T>(0f);
+        GameObject falling = Scene.Spawn(prefab, 0f, speed * 0.5f);
+        GameObject target = Scene.Spawn(prefab, 5f, 20f);
         Scene.Run(0.1f);
         Assert.Equal(speed * 0.4f, falling.transform.position.y, 1);
         Scene.Shoot(target, hits - 1);
@@ -164,8 +139,8 @@ public class EnemyTests
     [Fact]
     public void J19_EnemyShotFliesToWhereThePlayerWas()
     {
-        GameObject prefab = Level<YelloBulletController>(3f);
-        GameObject shot = Spawn(prefab, 3f, 15f);
+        GameObject prefab = Scene.Level<YelloBulletController>(3f);
+        GameObject shot = Scene.Spawn(prefab, 3f, 15f);
         Scene.Run(0.5f);
         Assert.Equal(7.5f, shot.transform.position.y, 1);
         GameObject.Find("Player").transform.position = new Vector3(-5f, 0f, 0f);
@@ -208,7 +183,7 @@ public class EnemyTests
     public void J21_HelperShipComesWithExperience()
     {
         GameObject helper = Scene.Prefab("Helper", 0f);
-        helper.Add<ReleiferScript>(r => r.redBullet = Scene.Prefab("RedBullet", 0f));
+        Scene.Inert(helper.Add<ReleiferScript>());
         int[] experience = { 250, 300, 450 };
         int[] shots = { 0, 1, 3 };
         for (int i = 0; i < 3; i++)
@@ -217,7 +192,7 @@ public class EnemyTests
             destroyedCounterAndExperience.finalExperiencePoints = experience[i];
             Transform ship = Scene.Make("Ship", 1f, 2f).Add<promotingScript>(p => p.reliefer1 = helper).transform;
             Scene.Run(3.1f);
-            Assert.Equal(shots[i], Scene.Count("RedBullet(Clone)"));
+            Assert.Equal(shots[i], Scene.Count("redBullet(Clone)"));
             Assert.Equal(i > 0, Scene.Count("Helper(Clone)") == 1 && GameObject.Find("Helper(Clone)").transform.parent == ship);
         }
     }

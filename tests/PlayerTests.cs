@@ -91,7 +91,6 @@ public class PlayerTests
 
         GameObject red = Scene.Prefab("Red");
         red.Add<eenemy6PreBehave>(e => e.healthAddition = pickup);
-        Random.InitState(5);
         for (int i = 0; i < 30; i++)
         {
             Object.Instantiate(red, new Vector3(i - 15f, 5f, 0f), Quaternion.identity).GetComponent<eenemy6PreBehave>().RecieveDamge(10f);

@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 // The engine and the scripts keep static state, so the tests run one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -14,9 +16,11 @@ static class Scene
 {
     private static readonly GameObject bolletPrefab = Prefab("Bollet", 0.3f);
 
-    // A new run of the game in scene index: time running, no key held, nothing built by the host.
+    // A new run of the game in scene index: time running, no key held, nothing built by the host,
+    // and the same random numbers each time.
     public static void Open(int index)
     {
+        UnityEngine.Random.InitState(index);
         Time.timeScale = 1f;
         Input.SetAxis("Horizontal", 0f);
         SceneHost.sceneBuilder = null;
@@ -49,6 +53,44 @@ static class Scene
             Frame();
             UnityEngine.Object.Destroy(bollet);
         }
+    }
+
+    // Opens a level with the Player at (px, 0), full health, no kills, the boss bar tagged "uuuppp"
+    // with its slide turned off, and returns an "Enemy" prefab with script T made ready by set.
+    public static GameObject Level<T>(float px, Action<T> set = null) where T : MonoBehaviour, new()
+    {
+        Open(4);
+        healthBarController.editting = ghosthealthBar.healthPoints = 1f;
+        destroyedCounterAndExperience.allShips = destroyedCounterAndExperience.experiencepoints = 0;
+        Player(px);
+        GameObject bar = Make("BossBar");
+        bar.tag = "uuuppp";
+        bar.Add<RectTransform>();
+        Image fill = bar.Add<Image>();
+        bar.Add<ghosthealthBar>(g => g.healthline = fill);
+        bar.Add<ShowGhostHealthBar>(s => s.enabled = false);
+        GameObject prefab = Prefab("Enemy", 1f);
+        Inert(prefab.Add<T>(set));
+        return prefab;
+    }
+
+    // Gives each prefab field the script left empty an inert prefab named after the field, so
+    // that what it spawns can be counted.
+    public static T Inert<T>(T script) where T : MonoBehaviour
+    {
+        foreach (FieldInfo field in typeof(T).GetFields())
+        {
+            if (field.FieldType == typeof(GameObject) && field.GetValue(script) == null)
+            {
+                field.SetValue(script, Prefab(field.Name, 0f));
+            }
+        }
+        return script;
+    }
+
+    public static GameObject Spawn(GameObject prefab, float x, float y)
+    {
+        return UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, 0f), Quaternion.identity);
     }
 
     public static T Add<T>(this GameObject item, Action<T> set = null) where T : Component, new()

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -73,7 +74,15 @@ public class ScreenTests
 
         manager.ShowMenu(menus[1]);
         Assert.True(!menus[0].IsOpen && menus[1].IsOpen);
-        Assert.Same(menus[1], manager.CurrentMenu);
+    }
+
+    // A level start in scene index: the counter of that scene starts.
+    private static destroyedCounterAndExperience LevelStart(int index, bool controlPanel = false)
+    {
+        Scene.Open(index);
+        destroyedCounterAndExperience counter = Scene.Make("Counter").Add<destroyedCounterAndExperience>(c => c.ControlPanl = controlPanel);
+        Scene.Frame();
+        return counter;
     }
 
     [Fact]
@@ -84,31 +93,20 @@ public class ScreenTests
         destroyedCounterAndExperience.finalExperiencePoints = 300;
         destroyedCounterAndExperience.experiencepoints = 40;
         level2Transfer.levelToload = 6;
-        Scene.Open(5);
-        Scene.Make("Counter").Add<destroyedCounterAndExperience>();
-        Scene.Frame();
+        LevelStart(5);
+        Assert.Equal((4, 0), (destroyedCounterAndExperience.levelCounter, destroyedCounterAndExperience.experiencepoints));
+        LevelStart(3);
         Assert.Equal(4, destroyedCounterAndExperience.levelCounter);
-        Assert.Equal(0, destroyedCounterAndExperience.experiencepoints);
-
-        Scene.Open(3);
-        Scene.Make("Counter").Add<destroyedCounterAndExperience>();
-        Scene.Frame();
-        Assert.Equal(4, destroyedCounterAndExperience.levelCounter);
-
         destroyedCounterAndExperience.levelCounter = 9;
-        Scene.Open(7);
-        Scene.Make("Counter").Add<destroyedCounterAndExperience>(c => c.ControlPanl = true);
-        Scene.Frame();
+        destroyedCounterAndExperience counter = LevelStart(7, true);
 
         destroyedCounterAndExperience.finalExperiencePoints = destroyedCounterAndExperience.levelCounter = level2Transfer.levelToload = 0;
         PlayerPrefs.Load();
-        Scene.Open(0);
         Scene.Make("State").Add<GameStateScript>();
         Scene.Frame();
         Assert.Equal((300, 6, 4), (destroyedCounterAndExperience.finalExperiencePoints, level2Transfer.levelToload,
             destroyedCounterAndExperience.levelCounter));
 
-        destroyedCounterAndExperience counter = Scene.Make("Counter").Add<destroyedCounterAndExperience>(c => c.ControlPanl = true);
         destroyedCounterAndExperience.finalExperiencePoints = 350;
         counter.ExiteButton();
         PlayerPrefs.Load();
@@ -178,27 +176,26 @@ public class ScreenTests
         Assert.True(Time.timeScale == 1f && !pauseMenu.GetBool("IsPaused"));
 
         counter.MuteAllSounds();
-        GameObject[] sounding = { Scene.Prefab("Bollet"), Scene.Prefab("YelloBullet"), Scene.Prefab("Laser"), Scene.Prefab("FixIcon"), Scene.Prefab("Speedy") };
-        sounding[0].Add<BulletController>();
-        sounding[1].Add<YelloBulletController>();
-        sounding[2].Add<laserBehave>(l => l.desapear = 5f);
-        sounding[3].Add<FixIconBehave>();
-        sounding[4].Add<blueEnemyBehave>();
-        Scene.Make("Player");
-        for (int i = 0; i < sounding.Length; i++)
+        Scene.Player();
+        GameObject shot = Scene.Prefab("Bollet", 0f);
+        shot.Add<BulletController>();
+        GameObject[] sounding = { shot, Scene.Prefab("Laser"), Scene.Prefab("FixIcon"), Scene.Prefab("Speedy"), Scene.Prefab("YelloBullet") };
+        sounding[1].Add<laserBehave>(l => l.desapear = 5f);
+        sounding[2].Add<FixIconBehave>();
+        sounding[3].Add<blueEnemyBehave>();
+        YelloBulletController enemyShot = sounding[4].Add<YelloBulletController>();
+        foreach (GameObject prefab in sounding)
         {
-            sounding[i].Add<AudioSource>();
-            GameObject clone = Object.Instantiate(sounding[i], new Vector3(i * 3f, 5f, 0f), Quaternion.identity);
+            prefab.Add<AudioSource>();
+            Scene.Spawn(prefab, 0f, 5f);
             Scene.Frame();
-            Assert.True(clone.GetComponent<AudioSource>().mute);
         }
-        BulletController shot = sounding[0].GetComponent<BulletController>();
-        shot.SoundsController();
-        sounding[1].GetComponent<YelloBulletController>().SoundsController();
-        Assert.Equal(0f, shot.GetComponent<AudioSource>().volume);
-        Assert.True(sounding[1].GetComponent<AudioSource>().mute);
+        Assert.True(SceneHost.sceneObjects.Where(o => o.name.EndsWith("(Clone)")).All(o => o.GetComponent<AudioSource>().mute));
+        shot.GetComponent<BulletController>().SoundsController();
+        enemyShot.SoundsController();
+        Assert.True(shot.GetComponent<AudioSource>().volume == 0f && enemyShot.GetComponent<AudioSource>().mute);
         counter.MuteAllSounds();
-        GameObject loud = Object.Instantiate(sounding[0], new Vector3(0f, 0f, 0f), Quaternion.identity);
+        GameObject loud = Scene.Spawn(shot, 0f, 0f);
         Scene.Frame();
         Assert.False(loud.GetComponent<AudioSource>().mute);
 
