@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        public const string FileName = "PlayerPrefs.txt";
+        private const string FileName = "PlayerPrefs.txt";
         private static Dictionary<string, int> values;
 
         private static Dictionary<string, int> Values

@@ -1,16 +1,12 @@
-// Stand-in for the Unity engine, not Unity's code: a rotation; the scripts only use no rotation.
+// Stand-in for the Unity engine, not Unity's code: a rotation; the scripts only ask for none, and
+// the stand-in turns nothing.
 namespace UnityEngine
 {
     public struct Quaternion
     {
-        public float x;
-        public float y;
-        public float z;
-        public float w;
-
         public static Quaternion identity
         {
-            get { return new Quaternion { w = 1f }; }
+            get { return new Quaternion(); }
         }
     }
 }
