@@ -39,9 +39,9 @@ static class Scene
     }
 
     // The ship, as the scripts find it: named "Player", with a box of 1.
-    public static GameObject Player(float x = 0f, float y = 0f)
+    public static GameObject Player(float x = 0f)
     {
-        return Make("Player", x, y, 1f);
+        return Make("Player", x, 0f, 1f);
     }
 
     // Player bullets, one a frame, each a "Bollet" clone put on the target.
@@ -104,7 +104,7 @@ static class Scene
     {
         for (int frame = 0; frame < Math.Round(seconds * 60f); frame++)
         {
-            SceneHost.RunFrame(1f / 60f);
+            Frame();
         }
     }
 
