@@ -141,6 +141,7 @@ public class destroyedCounterAndExperience : MonoBehaviour {
     public void MissionMapLoad()
     {
         // Mission map is scene 13.
+        Time.timeScale = 1f;
         Application.LoadLevel(13);
     }
     public void MuteAllSounds()

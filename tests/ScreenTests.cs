@@ -202,7 +202,8 @@ public class ScreenTests
         destroyedCounterAndExperience.experiencepoints = 30;
         counter.ContsExperiencepoints();
         Assert.Equal(30, destroyedCounterAndExperience.finalExperiencePoints);
-        Assert.Equal(13, Scene.Press(counter.MissionMapLoad));
+        counter.PauseButton();
+        Assert.True(Scene.Press(counter.MissionMapLoad) == 13 && Time.timeScale == 1f);
         Time.timeScale = 0f;
         counter.MainMenu();
         Scene.Frame();
