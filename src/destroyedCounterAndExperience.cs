@@ -94,8 +94,8 @@ public class destroyedCounterAndExperience : MonoBehaviour {
 
     public void ContsExperiencepoints()
     {
-         // Replaces saved experience with this run's points, not adding to them.
-         finalExperiencePoints = experiencepoints;
+         // Adds this run's points to the saved experience.
+         finalExperiencePoints += experiencepoints;
         
     }
     public void MainMenu()

@@ -199,9 +199,10 @@ public class ScreenTests
         Scene.Frame();
         Assert.False(loud.GetComponent<AudioSource>().mute);
 
+        destroyedCounterAndExperience.finalExperiencePoints = 500;
         destroyedCounterAndExperience.experiencepoints = 30;
         counter.ContsExperiencepoints();
-        Assert.Equal(30, destroyedCounterAndExperience.finalExperiencePoints);
+        Assert.Equal(530, destroyedCounterAndExperience.finalExperiencePoints);
         counter.PauseButton();
         Assert.True(Scene.Press(counter.MissionMapLoad) == 13 && Time.timeScale == 1f);
         Time.timeScale = 0f;
