@@ -54,16 +54,16 @@ public class gameBrain2Script : MonoBehaviour
 				destroyedGreanShips++;
 				timer = 1;
 			}
-			//random enemy attack
-			if(greantimeLoop % 5 == 0)
+		}
+		//random enemy attack, which goes on after the 70th green so the ghost's 15 still come
+		if(greantimeLoop % 5 == 0)
+		{
+			if(speedyShipTimer <= 0)
 			{
-				if(speedyShipTimer <= 0)
-				{
-					Vector3 position2 = new Vector3(-15f, getRandomY(), 0);
-					Instantiate(speedyShip, position2, Quaternion.identity);
-					speedyDown++;
-					speedyShipTimer = 3;
-				}
+				Vector3 position2 = new Vector3(-15f, getRandomY(), 0);
+				Instantiate(speedyShip, position2, Quaternion.identity);
+				speedyDown++;
+				speedyShipTimer = 3;
 			}
 		}
 		// Boss appears once both 55 green and 15 speedy spawns are reached; stop keeps it to one.

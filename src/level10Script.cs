@@ -57,7 +57,7 @@ public class level10Script : MonoBehaviour {
             Application.LoadLevel(2);
         }
         if (ghosthealthBar.healthPoints <= 0f) {
-            Application.LoadLevel(14);
+            Application.LoadLevel(2);
 
         }
 	}
@@ -66,8 +66,6 @@ public class level10Script : MonoBehaviour {
             Destroy(other.gameObject);
             ghosthealthBar x = new ghosthealthBar();
             x.GetDamge(0.005f);
-            // Killing hit loads scene 2 here, even though Update would load scene 14 for zero
-            // health.
             if (ghosthealthBar.healthPoints <= 0f) {
                 Application.LoadLevel(2);
             }

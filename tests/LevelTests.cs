@@ -70,6 +70,11 @@ public class LevelTests
         Assert.Equal(70, destroyedCounterAndExperience.greenEnemy);
         Assert.True(gameBrain2Script.speedyDown >= 15 && Scene.Count("speedyShip(Clone)") == gameBrain2Script.speedyDown);
         Assert.Equal(1, Scene.Count("ghostLevel(Clone)"));
+        // Quick kills leave fewer than 15 speedy ships by the 70th green; they go on until the ghost.
+        Brain<gameBrain2Script>(3, b => b.greenship = Green());
+        Scene.Run(2f);
+        ShootGreens(75, 1f);
+        Assert.Equal(1, Scene.Count("ghostLevel(Clone)"));
     }
 
     [Fact]
@@ -276,6 +281,6 @@ public class LevelTests
         Assert.Equal((0.65f, 12, 0.9f), (ghosthealthBar.healthPoints, level2Transfer.levelToload, healthBarController.editting));
         Scene.Run(1f);
         Assert.Equal(2, Scene.Count("YelloBullet(Clone)"));
-        Assert.Contains(Kill(ghost, 0.005f), new[] { 2, 14 });
+        Assert.Equal(2, Kill(ghost, 0.005f));
     }
 }
