@@ -11,13 +11,13 @@ public class promotingScript : MonoBehaviour {
 		experiencePoints = destroyedCounterAndExperience.finalExperiencePoints;
 		if (experiencePoints > 250 && experiencePoints < 450) {
 			GameObject dd = Instantiate(reliefer1, transform.position, Quaternion.identity) as GameObject;
-			// false keeps its local values, so it sits relative to this object.
-			dd.transform.SetParent(gameObject.transform, false);
+			// true keeps its world position, so it sits at this object and moves with it.
+			dd.transform.SetParent(gameObject.transform, true);
 			ReleiferScript.timer = 3f;
 		} 
 		if (experiencePoints >= 450) {
 			GameObject dd = Instantiate(reliefer1, transform.position, Quaternion.identity) as GameObject;
-			dd.transform.SetParent(gameObject.transform, false);
+			dd.transform.SetParent(gameObject.transform, true);
 			ReleiferScript.timer = 1f;
 		}
 		

@@ -193,7 +193,8 @@ public class EnemyTests
             Transform ship = Scene.Make("Ship", 1f, 2f).Add<promotingScript>(p => p.reliefer1 = helper).transform;
             Scene.Run(3.1f);
             Assert.Equal(shots[i], Scene.Count("redBullet(Clone)"));
-            Assert.Equal(i > 0, Scene.Count("Helper(Clone)") == 1 && GameObject.Find("Helper(Clone)").transform.parent == ship);
+            Transform found = GameObject.Find("Helper(Clone)")?.transform;
+            Assert.Equal(i > 0, Scene.Count("Helper(Clone)") == 1 && found.parent == ship && found.position == ship.position);
         }
     }
 }
