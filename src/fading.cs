@@ -18,13 +18,16 @@ public class fading : MonoBehaviour {
 	private int fadeDir = -1;
 	
 	/// <summary>
-	/// OnGUI can run several times a frame, so the fade may advance faster than fadeSpeed per
-	/// second.
+	/// OnGUI runs several times a frame; only the repaint pass moves the fade, so it moves
+	/// fadeSpeed per second.
 	/// </summary>
 	void OnGUI()
 	{
 		//a method where i make the action to apply after awaking
-		alpha += (fadeDir * fadeSpeed * Time.deltaTime);
+		if (Event.current.type == EventType.Repaint)
+		{
+			alpha += (fadeDir * fadeSpeed * Time.deltaTime);
+		}
 		//to clam the alpha one value to 0 and 1
 		alpha = Mathf.Clamp01(alpha);
 		//the color of it will be means i will get the color from unity gui and after doing the alpha to 1 its ll be on top of everything
