@@ -12,7 +12,7 @@ public class GameStateScript : MonoBehaviour {
         destroyedCounterAndExperience.levelCounter = PlayerPrefs.GetInt("levelCounterVAriable");
         Debug.Log("final exop from script : "+destroyedCounterAndExperience.finalExperiencePoints + "from variable :" + PlayerPrefs.GetInt("experiencePoints"));
         Debug.Log("final leveltoload from script : " + level2Transfer.levelToload +"from variable :" + PlayerPrefs.GetInt("levelCompleted"));
-        Debug.Log("final levelCounter from script : " + destroyedCounterAndExperience.levelCounter + "from variable :" + destroyedCounterAndExperience.levelCounter);
+        Debug.Log("final levelCounter from script : " + destroyedCounterAndExperience.levelCounter + "from variable :" + PlayerPrefs.GetInt("levelCounterVAriable"));
     }
 	
 	// Update is called once per frame

@@ -135,7 +135,7 @@ public class destroyedCounterAndExperience : MonoBehaviour {
         PlayerPrefs.Save();
         Debug.Log("final exop from script : " + finalExperiencePoints.ToString() + "from variable :" + PlayerPrefs.GetInt("experiencePoints").ToString());
         Debug.Log("final leveltoload from script : " + level2Transfer.levelToload + "from variable :" + PlayerPrefs.GetInt("levelCompleted").ToString());
-        Debug.Log("final levelCounter from script : " + levelCounter.ToString() + "from variable :" + levelCounter.ToString());
+        Debug.Log("final levelCounter from script : " + levelCounter.ToString() + "from variable :" + PlayerPrefs.GetInt("levelCounterVAriable").ToString());
         Application.Quit();
     }
     public void MissionMapLoad()

@@ -70,6 +70,7 @@ public class ghostLevel7Behave : MonoBehaviour
 			//hitting it 200 hits to destroy it with the same bullet time
 			ghosthealthBar hp = new ghosthealthBar();
 			hp.GetDamge(0.005f);
+			Destroy(other.gameObject);
 		}
 		// Checked only on trigger entry, so the level ends on the next collision after health
 		// empties.
