@@ -53,8 +53,8 @@ public class Level2script : MonoBehaviour {
             shipsPosition = GameObject.Find("Player").transform.position;
             ghsotShipPosition = transform.position;
             // Steps 1/40 unit per frame, so this movement depends on frame rate rather than time.
-            float offsetX = Mathf.MoveTowards(transform.position.x, player.transform.position.x, 1*1/40f);
-            float offsetY = Mathf.MoveTowards(transform.position.y, 7, 1 * 1 / 40f);
+            float offsetX = Mathf.MoveTowards(transform.position.x, player.transform.position.x, 1 / 40f);
+            float offsetY = Mathf.MoveTowards(transform.position.y, 7, 1 / 40f);
             transform.position=new Vector3(offsetX,offsetY,0);
             // Fires once per second only after reaching the y=7 hover height.
             if(transform.position.y >= 7)

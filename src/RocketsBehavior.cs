@@ -29,13 +29,13 @@ public class RocketsBehavior : MonoBehaviour {
         else if (other.gameObject.name == "Bollet(Clone)")
         {
             Destroy(other.gameObject);
-            // Each hit removes 5 of 10 health regardless of the argument, so two hits destroy it.
+            // Each hit removes 5 of 10 health, so two hits destroy it.
             CalculateHealth(5);
         }
     }
     void CalculateHealth(float dmg)
     {
-        health -= 5;
+        health -= dmg;
         if (health <= 0)
         {
             Destroy(gameObject);

@@ -25,7 +25,7 @@ public class destroyedCounterAndExperience : MonoBehaviour {
   // Use this for initialization
   void Start () {
         if (GameObject.FindGameObjectWithTag("PauseMenu") != null) {
-            pauseMenuAnimator = (GameObject.FindGameObjectWithTag("PauseMenu")).GetComponent<Animator>();
+            pauseMenuAnimator = GameObject.FindGameObjectWithTag("PauseMenu").GetComponent<Animator>();
         }
         // Per-level counters reset every scene, but levelCounter and finalExperiencePoints carry
         // over.

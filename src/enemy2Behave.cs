@@ -45,7 +45,7 @@ public class enemy2Behave : MonoBehaviour
 			if(withIt) 
 			{
 				//instantiate game object of the laser gameobj so i could destroy it
-				laserGameObj = Instantiate(laserWeapon, transform.position, Quaternion.identity) as GameObject;
+				laserGameObj = Instantiate(laserWeapon, transform.position, Quaternion.identity);
 
 			}
 			// Cleared after the first firing frame, so leaving and re-entering the band never

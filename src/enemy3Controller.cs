@@ -43,8 +43,7 @@ public class enemy3Controller : MonoBehaviour
 			if(timer <= 0)
 			{
 				timer = 1f;
-				Vector3 pos = transform.position;
-				Instantiate(yellowBullet, pos, Quaternion.identity);
+				Instantiate(yellowBullet, transform.position, Quaternion.identity);
 			}
 			//very slowly moves forward towards the player
 			transform.position = Vector3.MoveTowards(transform.position, player.transform.position, 3 * Time.deltaTime);

@@ -33,7 +33,7 @@ public class fading : MonoBehaviour {
 		//the color of it will be means i will get the color from unity gui and after doing the alpha to 1 its ll be on top of everything
 		Color temp = GUI.color;
 		// Only alpha changes; red, green and blue stay from the current GUI color.
-		GUI.color = new Color(temp.r, GUI.color.g, GUI.color.b, alpha);
+		GUI.color = new Color(temp.r, temp.g, temp.b, alpha);
 		//u need one or else the black or ther picture would be small
 		GUI.depth = drawDepth;
 		//draw the picture I SPECIFIED Using the alpha

@@ -31,7 +31,6 @@ public class gameBrain8 : MonoBehaviour
 		AttacksCounter = 0;
 		rocksCounter = 0;
 		isghostAppeared = false;
-		isghostAppeared = false;
 	}//end of the start method
 	void Update()
 	{
@@ -89,6 +88,6 @@ public class gameBrain8 : MonoBehaviour
 	}
 	float getRandomY()
 	{
-		return Random.Range(7f, 10f - 0.5f);
+		return Random.Range(7f, 9.5f);
 	}
 }//end of the class

@@ -88,6 +88,6 @@ public class gameBrainlevel3 : MonoBehaviour
 	float getRandomY()
 	{
 		// Float overload: y between 7 and 9.5.
-		return Random.Range(7, 10 - 0.5f);
+		return Random.Range(7f, 9.5f);
 	}
 }//end of the class

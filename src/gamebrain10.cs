@@ -92,6 +92,6 @@ public class gamebrain10 : MonoBehaviour
 	float getRandomY()
 	{
 		// Float overload: y between 7 and 9.5.
-		return Random.Range(7f, 10f - 0.5f);
+		return Random.Range(7f, 9.5f);
 	}
 }//end of the class

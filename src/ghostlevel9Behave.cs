@@ -65,7 +65,7 @@ public class ghostlevel9Behave : MonoBehaviour {
         
 	}
     void instantiator(GameObject Ship, Vector3 positoining) {
-        GameObject boll = Instantiate(Ship, positoining, Quaternion.identity) as GameObject;
+        Instantiate(Ship, positoining, Quaternion.identity);
     }
     float getRandomX() {
         // Integer overload: returns a whole number from -8 to 7, never 8.
