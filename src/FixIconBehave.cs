@@ -19,8 +19,8 @@ public class FixIconBehave : MonoBehaviour {
         // Matches by object name, so the player object must be named exactly "Player".
         if (other.gameObject.name == "Player")
         {
-            healthBarController helathBarControllr = new healthBarController();
-            helathBarControllr.healthbarRecieveSupport(0.05f);
+            healthBarController healthBar = new healthBarController();
+            healthBar.healthbarRecieveSupport(0.05f);
             Destroy(gameObject);
         }
     }

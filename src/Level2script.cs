@@ -84,8 +84,8 @@ public class Level2script : MonoBehaviour {
 
         else if (other.gameObject.name == "Player")
         {
-            healthBarController player = new healthBarController();
-            player.healthbarRecieveDamge(0.06f);
+            healthBarController healthBar = new healthBarController();
+            healthBar.healthbarRecieveDamge(0.06f);
         }
     }
 }

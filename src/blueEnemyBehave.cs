@@ -40,11 +40,11 @@ public class blueEnemyBehave : MonoBehaviour {
             destroyedCounterAndExperience.experiencepoints += 2;
         }
     }
-    void CreateHealth(float endaia)
+    void CreateHealth(float end)
     {
         // A value in [0, 9) below 1 gives roughly a 1 in 9 chance of a health pickup.
-        float executer=destroyedCounterAndExperience.healthPickUpsGenerator(endaia);
-        if (executer < 1)
+        float roll=destroyedCounterAndExperience.healthPickUpsGenerator(end);
+        if (roll < 1)
         {
             Instantiate(healthAddition, transform.position, Quaternion.identity);
         }

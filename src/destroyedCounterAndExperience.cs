@@ -152,11 +152,11 @@ public class destroyedCounterAndExperience : MonoBehaviour {
     /// <summary>
     /// Mutes the object's AudioSource when sounds are off; the object must have one.
     /// </summary>
-    public static void MuteAll(GameObject ihaveAudio)
+    public static void MuteAll(GameObject audioObject)
     {
         if (sounds == false)
         {
-            ihaveAudio.GetComponent<AudioSource>().mute = true;
+            audioObject.GetComponent<AudioSource>().mute = true;
         }
     }
     void OnApplicationQuit()

@@ -77,10 +77,10 @@ public class eenemy6PreBehave : MonoBehaviour
 			destroyedCounterAndExperience.experiencepoints += 3;
 		}
 	}//end of the recieve damge method
-	private void CreateHealth(float endaia)
+	private void CreateHealth(float end)
 	{
-		float ecityo = destroyedCounterAndExperience.healthPickUpsGenerator(endaia);
-		if (ecityo < 1)
+		float roll = destroyedCounterAndExperience.healthPickUpsGenerator(end);
+		if (roll < 1)
 		{
 			Instantiate(healthAddition, transform.position, Quaternion.identity);
 		}

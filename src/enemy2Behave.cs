@@ -89,10 +89,10 @@ public class enemy2Behave : MonoBehaviour
 			CreateHealth(6f);
 		}
 	}
-	private void CreateHealth(float endaia)
+	private void CreateHealth(float end)
 	{
-		float ecityo = destroyedCounterAndExperience.healthPickUpsGenerator(endaia);
-		if (ecityo < 1)
+		float roll = destroyedCounterAndExperience.healthPickUpsGenerator(end);
+		if (roll < 1)
 		{
 			Instantiate(healthAddition, transform.position, Quaternion.identity);
 		}

@@ -78,10 +78,10 @@ public class enemy3Controller : MonoBehaviour
 			destroyedCounterAndExperience.experiencepoints++;
 		}
 	}
-	private void CreateHealth(float endaia)
+	private void CreateHealth(float end)
 	{
-		float ecityo = destroyedCounterAndExperience.healthPickUpsGenerator(endaia);
-		if (ecityo < 1)
+		float roll = destroyedCounterAndExperience.healthPickUpsGenerator(end);
+		if (roll < 1)
 		{
 			Instantiate(healthAddition, transform.position, Quaternion.identity);
 		}

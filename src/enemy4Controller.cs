@@ -84,10 +84,10 @@ public class enemy4Controller : MonoBehaviour
 			RecieveDamge(5f);
 		}
 	}//end of the trigger enter method
-	private void CreateHealth(float endaia)
+	private void CreateHealth(float end)
 	{
-		float ecityo = destroyedCounterAndExperience.healthPickUpsGenerator(endaia);
-		if (ecityo < 1)
+		float roll = destroyedCounterAndExperience.healthPickUpsGenerator(end);
+		if (roll < 1)
 		{
 			Instantiate(healthAddition, transform.position, Quaternion.identity);
 		}

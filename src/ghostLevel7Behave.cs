@@ -22,8 +22,8 @@ public class ghostLevel7Behave : MonoBehaviour
 		// Clears the level 6 spawner's support ghost flag.
 		GameBrainLevel6.supportGhost = false;
 		//showing the health bar
-		ShowGhostHealthBar hh = GameObject.FindGameObjectWithTag("uuuppp").GetComponent<ShowGhostHealthBar>();
-		hh.enabled = true;
+		ShowGhostHealthBar showHealthBar = GameObject.FindGameObjectWithTag("uuuppp").GetComponent<ShowGhostHealthBar>();
+		showHealthBar.enabled = true;
 		i = 0;
 		fireBollets = 4;
 		FireTimer = 10;
@@ -68,8 +68,8 @@ public class ghostLevel7Behave : MonoBehaviour
 		if(other.gameObject.name == "Bollet(Clone)")
 		{
 			//hitting it 200 hits to destroy it with the same bullet time
-			ghosthealthBar hp = new ghosthealthBar();
-			hp.GetDamge(0.005f);
+			ghosthealthBar ghostHealth = new ghosthealthBar();
+			ghostHealth.GetDamge(0.005f);
 			Destroy(other.gameObject);
 		}
 		// Checked only on trigger entry, so the level ends on the next collision after health

@@ -64,8 +64,8 @@ public class ghostlevel9Behave : MonoBehaviour {
 		}
         
 	}
-    void instantiator(GameObject Ship, Vector3 positoining) {
-        Instantiate(Ship, positoining, Quaternion.identity);
+    void instantiator(GameObject ship, Vector3 positioning) {
+        Instantiate(ship, positioning, Quaternion.identity);
     }
     float getRandomX() {
         // Integer overload: returns a whole number from -8 to 7, never 8.
@@ -73,9 +73,9 @@ public class ghostlevel9Behave : MonoBehaviour {
     }
 	void OnTriggerEnter(Collider other) {
 		if (other.gameObject.name == "Bollet(Clone)") {
-			ghosthealthBar x = new ghosthealthBar();
+			ghosthealthBar ghostHealth = new ghosthealthBar();
 			// Each hit removes 0.005, so a full bar takes 200 hits.
-			x.GetDamge(0.005f);
+			ghostHealth.GetDamge(0.005f);
 			Destroy(other.gameObject);
 		}
 	}

@@ -18,14 +18,14 @@ public class healthBarController : MonoBehaviour {
 		// Copied to the bar each frame because other scripts change the static value directly.
 		healthbar.fillAmount = editting;
 	}
-	public void healthbarRecieveDamge(float damge) {
-		editting -= damge;
+	public void healthbarRecieveDamge(float damage) {
+		editting -= damage;
 		if (editting < 0f) {
 			editting = 0f;
 		}
 	}
-	public void healthbarRecieveSupport(float Support) {
-		editting += Support;
+	public void healthbarRecieveSupport(float support) {
+		editting += support;
 		if (editting > 1f) {
 			editting = 1f;
 		}

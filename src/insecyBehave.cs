@@ -19,9 +19,9 @@ public class insecyBehave : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider other) {
 		if (other.gameObject.name == "Player") {
-			healthBarController z = new healthBarController ();
+			healthBarController healthBar = new healthBarController ();
 			// Touching the player costs 0.02 of the bar per contact.
-			z.healthbarRecieveDamge (0.02f);
+			healthBar.healthbarRecieveDamge (0.02f);
 			
 		} else if (other.gameObject.name == "Bollet(Clone)") {
 			Destroy(other.gameObject);

@@ -18,8 +18,8 @@ public class laserBehave : MonoBehaviour {
 	/// </summary>
 	void OnTriggerStay(Collider other) {
 		if (other.name == "Player") {
-			healthBarController x = new healthBarController();
-			x.healthbarRecieveDamge(0.15f * Time.deltaTime);
+			healthBarController healthBar = new healthBarController();
+			healthBar.healthbarRecieveDamge(0.15f * Time.deltaTime);
 		}
 	}
 }

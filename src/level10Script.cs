@@ -64,14 +64,14 @@ public class level10Script : MonoBehaviour {
     void OnTriggerEnter(Collider other) {
         if (other.name == "Bollet(Clone)") {
             Destroy(other.gameObject);
-            ghosthealthBar x = new ghosthealthBar();
-            x.GetDamge(0.005f);
+            ghosthealthBar ghostHealth = new ghosthealthBar();
+            ghostHealth.GetDamge(0.005f);
             if (ghosthealthBar.healthPoints <= 0f) {
                 Application.LoadLevel(2);
             }
         } else if (other.name == "Player") {
-            healthBarController y = new healthBarController();
-            y.healthbarRecieveDamge(0.1f);
+            healthBarController healthBar = new healthBarController();
+            healthBar.healthbarRecieveDamge(0.1f);
         }
     }
 }

@@ -54,9 +54,9 @@ public class level1sScript : MonoBehaviour {
 	void OnTriggerEnter(Collider other){
 		if (other.gameObject.name == "Bollet(Clone)") {
 			Destroy(other.gameObject);
-			ghosthealthBar x = new ghosthealthBar();
+			ghosthealthBar ghostHealth = new ghosthealthBar();
 			// Each hit removes 0.01, so 100 hits empty the bar.
-			x.GetDamge(0.01f);
+			ghostHealth.GetDamge(0.01f);
 		}
 	}
 }

@@ -13,11 +13,11 @@ public class level2Transfer : MonoBehaviour {
 		destroyedCounterAndExperience.allShips = 0;
 		destroyedCounterAndExperience.experiencepoints = 0;
 		// Scene 1 reloads as is; any other value loads the next index.
-		int x = destroyedCounterAndExperience.levelconterAdjust;
-		if (x == 1) {
-			Application.LoadLevel(x);
+		int level = destroyedCounterAndExperience.levelconterAdjust;
+		if (level == 1) {
+			Application.LoadLevel(level);
 		} else {
-			Application.LoadLevel(x + 1);
+			Application.LoadLevel(level + 1);
 		}
 
 	}

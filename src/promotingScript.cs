@@ -10,14 +10,14 @@ public class promotingScript : MonoBehaviour {
 		// Helper appears only past 250 experience; from 450 it gets a 1 s timer instead of 3 s.
 		experiencePoints = destroyedCounterAndExperience.finalExperiencePoints;
 		if (experiencePoints > 250 && experiencePoints < 450) {
-			GameObject dd = Instantiate(reliefer1, transform.position, Quaternion.identity);
+			GameObject helper = Instantiate(reliefer1, transform.position, Quaternion.identity);
 			// true keeps its world position, so it sits at this object and moves with it.
-			dd.transform.SetParent(gameObject.transform, true);
+			helper.transform.SetParent(gameObject.transform, true);
 			ReleiferScript.timer = 3f;
 		} 
 		if (experiencePoints >= 450) {
-			GameObject dd = Instantiate(reliefer1, transform.position, Quaternion.identity);
-			dd.transform.SetParent(gameObject.transform, true);
+			GameObject helper = Instantiate(reliefer1, transform.position, Quaternion.identity);
+			helper.transform.SetParent(gameObject.transform, true);
 			ReleiferScript.timer = 1f;
 		}
 		
