@@ -7,9 +7,9 @@ using UnityEngine.SceneManagement;
 /// ghost bosses.
 /// </summary>
 public class GameBrainLevel6 : MonoBehaviour {
-    private float laserShapsTimer;
+    private float laserShipsTimer;
     private float speedGenerateTimer;
-    private float RocksGeneratTimer;
+    private float rocksGenerateTimer;
     private int laserShipsCounter;
     public GameObject laserShip;
     public GameObject speedShip;
@@ -24,9 +24,9 @@ public class GameBrainLevel6 : MonoBehaviour {
     void Start () {
         // Marks scene 8 as the next level to load for this scene.
         level2Transfer.levelToload = 8;
-        this.laserShapsTimer = 4;
+        this.laserShipsTimer = 4;
         speedGenerateTimer = 3;
-        RocksGeneratTimer = 3;
+        rocksGenerateTimer = 3;
         laserShipsCounter = 0;
         stop = false;
         // Static flag shared across objects; while false, laser ship spawning pauses.
@@ -38,17 +38,17 @@ public class GameBrainLevel6 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        laserShapsTimer -= Time.deltaTime;
-        if ((laserShapsTimer <= 0) && (laserShip != null) && (supportGhost == true))
+        laserShipsTimer -= Time.deltaTime;
+        if ((laserShipsTimer <= 0) && (laserShip != null) && (supportGhost == true))
         {
             Instantiate(laserShip, new Vector3(getRandomX(), 10.5f, 0f), Quaternion.identity);
-            laserShapsTimer = 4;
+            laserShipsTimer = 4;
             laserShipsCounter++;
         }
         if (destroyedCounterAndExperience.terrtleEnemy <= 30)
         {
             speedGenerateTimer -= Time.deltaTime;
-            RocksGeneratTimer -= Time.deltaTime;
+            rocksGenerateTimer -= Time.deltaTime;
             // Speed ships appear only while the laser ship count is a nonzero multiple of 4, e.g.
             // after the 4th, 8th, 12th.
             if ((laserShipsCounter != 0) && (laserShipsCounter % 4 == 0) && (speedGenerateTimer <= 0))
@@ -57,12 +57,12 @@ public class GameBrainLevel6 : MonoBehaviour {
                 speedGenerateTimer = 3;
             }
             // After 15 laser ships, every 2 seconds add two rocks and an extra laser ship.
-            if ((laserShipsCounter > 15) && (Rocks != null) && (RocksGeneratTimer <= 0))
+            if ((laserShipsCounter > 15) && (Rocks != null) && (rocksGenerateTimer <= 0))
             {
                 Instantiate(Rocks, new Vector3(getRandomX(), 10.5f, 0f), Quaternion.identity);
                 Instantiate(Rocks, new Vector3(getRandomX(), 10.5f, 0f), Quaternion.identity);
                 Instantiate(laserShip, new Vector3(getRandomX(), 10.5f, 0f), Quaternion.identity);
-                RocksGeneratTimer = 2;
+                rocksGenerateTimer = 2;
 
             }
         }

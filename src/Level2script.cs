@@ -5,53 +5,53 @@ using UnityEngine;
 /// remembered position.
 /// </summary>
 public class Level2script : MonoBehaviour {
-    private float firstTimer;
-    private float secondTimer;
-    private float thirdTimer;
+    private float followTimer;
+    private float diveDelay;
+    private float fireTimer;
     public float PlayerBulletDmg;
 
     private Vector3 shipsPosition;
     private GameObject player;
-    private Vector3 ghsotShipPosition;
+    private Vector3 ghostShipPosition;
     public GameObject yellowBullet;
-    private GameObject healthbarActination;
+    private GameObject healthBarObject;
 	// Use this for initialization
 	void Start () {
         // Boss health is shared static state, so it is reset to full here.
         ghosthealthBar.healthPoints = 1;
         player = GameObject.Find("Player");
-        firstTimer = 10;
-        secondTimer = 0.5f;
-        thirdTimer = 1f;
-        healthbarActination = GameObject.FindGameObjectWithTag("uuuppp");
+        followTimer = 10;
+        diveDelay = 0.5f;
+        fireTimer = 1f;
+        healthBarObject = GameObject.FindGameObjectWithTag("uuuppp");
         // Requires an object tagged "uuuppp" carrying ShowGhostHealthBar; otherwise Start throws.
-        healthbarActination.GetComponent<ShowGhostHealthBar>().enabled = true;
+        healthBarObject.GetComponent<ShowGhostHealthBar>().enabled = true;
     }
 	
 	// Update is called once per frame
 	void Update () {
-        this.firstTimer -= Time.deltaTime;
-        if(firstTimer <= 0)
+        this.followTimer -= Time.deltaTime;
+        if(followTimer <= 0)
         {
-            secondTimer -= Time.deltaTime;
+            diveDelay -= Time.deltaTime;
             // Waits half a second after the follow phase before diving at 4.5 units per second.
-            if(secondTimer < 0)
+            if(diveDelay < 0)
             {
                 transform.position = Vector3.MoveTowards(transform.position, shipsPosition,Time.deltaTime*4.5f);
             }
             // Reaching the target exactly restarts the 10-second follow phase.
             if(transform.position == shipsPosition)
             {
-                secondTimer = 0.5f;
-                firstTimer = 10;
+                diveDelay = 0.5f;
+                followTimer = 10;
             }
         }
-        if(firstTimer > 0)
+        if(followTimer > 0)
         {
             // Target is refreshed only during the follow phase, so the dive aims where the player
             // last was.
             shipsPosition = GameObject.Find("Player").transform.position;
-            ghsotShipPosition = transform.position;
+            ghostShipPosition = transform.position;
             // Steps 1/40 unit per frame, so this movement depends on frame rate rather than time.
             float offsetX = Mathf.MoveTowards(transform.position.x, player.transform.position.x, 1 / 40f);
             float offsetY = Mathf.MoveTowards(transform.position.y, 7, 1 / 40f);
@@ -59,11 +59,11 @@ public class Level2script : MonoBehaviour {
             // Fires once per second only after reaching the y=7 hover height.
             if(transform.position.y >= 7)
             {
-                thirdTimer -= Time.deltaTime;
-                if (thirdTimer <= 0)
+                fireTimer -= Time.deltaTime;
+                if (fireTimer <= 0)
                 {
                     Instantiate(yellowBullet, transform.position, Quaternion.identity);
-                    thirdTimer = 1;
+                    fireTimer = 1;
                 }
             }
         }

@@ -13,7 +13,7 @@ public class enemy2Behave : MonoBehaviour
 	//vector3 position of the player
 	private Vector3 playerposition;
 	//bool to know if its ok to fire the laser
-	private bool withIt;
+	private bool canFireLaser;
 	//the object of the laser instantiated so it could be destroyed 
 	private GameObject laserGameObj;
 	//the ship health
@@ -32,7 +32,7 @@ public class enemy2Behave : MonoBehaviour
 		//set the player position when i spawn the ship
 		playerposition = player.transform.position;
 		// Guards the laser so only one is created during the whole pass through the firing band.
-		withIt = true;
+		canFireLaser = true;
 	}//end of the start method
 	void Update()
 	{
@@ -42,7 +42,7 @@ public class enemy2Behave : MonoBehaviour
 		if((dis < 7f) && (dis > 6f))
 		{
 			//if the withit is true then fire the laser  the laser is a child of the ship so it moves along with it but the it gets destroyed when the ship is out of the screen
-			if(withIt) 
+			if(canFireLaser) 
 			{
 				//instantiate game object of the laser gameobj so i could destroy it
 				laserGameObj = Instantiate(laserWeapon, transform.position, Quaternion.identity);
@@ -50,7 +50,7 @@ public class enemy2Behave : MonoBehaviour
 			}
 			// Cleared after the first firing frame, so leaving and re-entering the band never
 			// refires.
-			withIt = false;
+			canFireLaser = false;
 			// Crawls at 0.2 units per second while firing versus 5 outside the band.
 			transform.Translate(0f, -0.2f * Time.deltaTime, 0f);
 		}
@@ -68,13 +68,13 @@ public class enemy2Behave : MonoBehaviour
 		if(other.gameObject.name == "Bollet(Clone)")
 		{
 			Destroy(other.gameObject);
-			HelathPoints(5f);
+			CalculateHealth(5f);
 		}
 	}
 	/// <summary>
 	/// Two 5-point hits kill a ship with 10 health.
 	/// </summary>
-	void HelathPoints(float dmg)
+	void CalculateHealth(float dmg)
 	{
 		//twp hits to destory the ship
 		health = health - dmg;

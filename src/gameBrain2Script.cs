@@ -7,7 +7,7 @@ using UnityEngine;
 public class gameBrain2Script : MonoBehaviour 
 {
 	//this int is used to control the loop to control the enemy attacks
-	private int greantimeLoop;
+	private int generatedGreen;
 	private float timer;
 	private float speedyShipTimer;
 	//green prefab
@@ -22,7 +22,7 @@ public class gameBrain2Script : MonoBehaviour
 	public bool islevel2;
 	void Start() 
 	{
-		greantimeLoop = 0;
+		generatedGreen = 0;
 		timer = 1f;
 		speedyShipTimer = 3f;
 		// Static, so it must be reset here or counts from an earlier scene would block spawning.
@@ -38,11 +38,11 @@ public class gameBrain2Script : MonoBehaviour
 	}//end of the start method
 	void Update()
 	{
-		destroyedCounterAndExperience.greenEnemy = greantimeLoop;
+		destroyedCounterAndExperience.greenEnemy = generatedGreen;
 		timer -= Time.deltaTime;
 		speedyShipTimer -= Time.deltaTime;
 		//if the game loop is below 70 then the game spawms the enemy me desires
-		if(greantimeLoop < 70)
+		if(generatedGreen < 70)
 		{
 			//if the timer is done then the ship spawns at random x 10.5y and 0z
 			//enemy in the x axis so it looks random
@@ -50,13 +50,13 @@ public class gameBrain2Script : MonoBehaviour
 			{
 				Vector3 position1 = new Vector3(getRandomX(), 10.5f, 0);
 				Instantiate(greenship, position1, Quaternion.identity);
-				greantimeLoop++;
+				generatedGreen++;
 				destroyedGreanShips++;
 				timer = 1;
 			}
 		}
 		//random enemy attack, which goes on after the 70th green so the ghost's 15 still come
-		if(greantimeLoop % 5 == 0)
+		if(generatedGreen % 5 == 0)
 		{
 			if(speedyShipTimer <= 0)
 			{
@@ -67,7 +67,7 @@ public class gameBrain2Script : MonoBehaviour
 			}
 		}
 		// Boss appears once both 55 green and 15 speedy spawns are reached; stop keeps it to one.
-		if(greantimeLoop >= 55 && speedyDown >= 15)
+		if(generatedGreen >= 55 && speedyDown >= 15)
 		{
 			if(!stop)
 			{

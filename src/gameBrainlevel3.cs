@@ -6,28 +6,28 @@ using UnityEngine;
 /// </summary>
 public class gameBrainlevel3 : MonoBehaviour 
 {
-	private int destroyedGreenShip;
-	private int destroyedSpeedShip;
+	private int generatedGreenShips;
+	private int generatedSpeedShips;
 	//time for ships, so its not a sane (not the same afte each ship) instantiation time
-	private float generatingGreenCounter;
-	private float generatimgSpeedytimer;
-	private float generatimgTerrtletimer;
+	private float generatingGreenTimer;
+	private float generatingSpeedyTimer;
+	private float generatingTerrtleTimer;
 	public GameObject greenShip;
 	public GameObject speedShip;
 	public GameObject laserShip;
 	public GameObject ghostShip;
 	//saving level
-	private bool generatOneGost;
+	private bool generatedOneGhost;
 	public bool islevel3;
 	void Start()
 	{
-		destroyedGreenShip = 0;
-		destroyedSpeedShip = 0;
+		generatedGreenShips = 0;
+		generatedSpeedShips = 0;
 		//2 second till the next green ships are coming
-		generatingGreenCounter = 0;
-		generatimgSpeedytimer = 2f;
-		generatimgTerrtletimer = 2f;
-		generatOneGost = false;
+		generatingGreenTimer = 0;
+		generatingSpeedyTimer = 2f;
+		generatingTerrtleTimer = 2f;
+		generatedOneGhost = false;
 		if(islevel3)
 		{
 			level2Transfer.levelToload = 5;
@@ -35,50 +35,50 @@ public class gameBrainlevel3 : MonoBehaviour
 	}//end of the start method
 	void Update()
 	{
-		if(destroyedSpeedShip < 20)
+		if(generatedSpeedShips < 20)
 		{
 			//taking time off the timers
-			generatingGreenCounter -= Time.deltaTime;
-			generatimgSpeedytimer -= Time.deltaTime;
-			generatimgTerrtletimer -= Time.deltaTime;
+			generatingGreenTimer -= Time.deltaTime;
+			generatingSpeedyTimer -= Time.deltaTime;
+			generatingTerrtleTimer -= Time.deltaTime;
 			//generating green ships constantly after 2 seconds after the counter gets off
-			if(generatingGreenCounter <= 0)
+			if(generatingGreenTimer <= 0)
 			{
 				//generating the greens in the upper x and a y a random x 10 time
 				Instantiate(greenShip, new Vector3(getRandomX(), 10.5f, 0), Quaternion.identity);
 				//everytime the green ships instantiate it adds one, it useful for counting the amout of kills youll need i can use to
 				//apepear a turle ship or a speedy ship every xth attack
-				destroyedGreenShip++;
+				generatedGreenShips++;
 				//resetting timer after 2 seconds so it genrate it offter going throug the loop for the counter
-				generatingGreenCounter = 2f;
+				generatingGreenTimer = 2f;
 			}
 			//generating the speedship at around 3-4 + seconds apart of each other
-			if(destroyedGreenShip != 0)
+			if(generatedGreenShips != 0)
 			{
 				// The count stays a multiple of 5 for two seconds, so up to two speedy ships can
 				// come before it changes.
-				if((destroyedGreenShip % 5 == 0) && generatimgSpeedytimer < 0)
+				if((generatedGreenShips % 5 == 0) && generatingSpeedyTimer < 0)
 				{
 					Instantiate(speedShip, new Vector3(-15f, getRandomY(), 0f), Quaternion.identity);
-					generatimgSpeedytimer = 1.5f;
-					destroyedSpeedShip++;
+					generatingSpeedyTimer = 1.5f;
+					generatedSpeedShips++;
 				}
 			}
 			//a laser ship spawns every 4th speed ship and every 5 seconds with the counter but out of the greens counter so it
 			//doesnt mess with the game loop
-			if(destroyedSpeedShip % 4 == 0 && generatimgTerrtletimer < 0 && destroyedSpeedShip != 0)
+			if(generatedSpeedShips % 4 == 0 && generatingTerrtleTimer < 0 && generatedSpeedShips != 0)
 			{
 				Instantiate(laserShip, new Vector3(getRandomX(), 10.5f, 0), Quaternion.identity);
-				generatimgTerrtletimer = 5f;
+				generatingTerrtleTimer = 5f;
 			}
 		}
 		else
 		{
-			if(!generatOneGost)
+			if(!generatedOneGhost)
 			{
 				Instantiate(ghostShip, transform.position, Quaternion.identity);
 			}
-			generatOneGost = true;
+			generatedOneGhost = true;
 		}
 	}//end of update method
 	float getRandomX()

@@ -8,7 +8,7 @@ public class ghostLevel3 : MonoBehaviour
 {
 	//declaring a vector3 array of 4 elements
 	//2d
-	private Vector3[] pahtsPoitns = new Vector3[4]; 
+	private Vector3[] pathPoints = new Vector3[4]; 
 	//index of the current waypoint
 	private int i;
 	//makign it so it shouts every 1 second
@@ -28,10 +28,10 @@ public class ghostLevel3 : MonoBehaviour
 			level2Transfer.levelToload = 5;
 		}
 		//determing the path
-		pahtsPoitns[0] = new Vector3(8f, 8f, 0);
-		pahtsPoitns[1] = new Vector3(-8f, 8f, 0);
-		pahtsPoitns[2] = new Vector3(-8f, 6, 0);
-		pahtsPoitns[3] = new Vector3(8f, 6, 0);
+		pathPoints[0] = new Vector3(8f, 8f, 0);
+		pathPoints[1] = new Vector3(-8f, 8f, 0);
+		pathPoints[2] = new Vector3(-8f, 6, 0);
+		pathPoints[3] = new Vector3(8f, 6, 0);
 		//loop
 		i = 0;
 		//showing the invisible health bar
@@ -58,15 +58,15 @@ public class ghostLevel3 : MonoBehaviour
 		}
 		//moving the ghost game obj towards the paths and in the paths position if it reaches the next one waypooint then i makes i++
 		//which iterates it to next waypooint if its the last waypooint then it resets to the 0 waypooint
-		transform.position = Vector3.MoveTowards(transform.position, pahtsPoitns[i], 1.5f * Time.deltaTime);
+		transform.position = Vector3.MoveTowards(transform.position, pathPoints[i], 1.5f * Time.deltaTime);
 		// Exact equality works because MoveTowards lands exactly on the target when in reach.
-		if (transform.position == pahtsPoitns[i])
+		if (transform.position == pathPoints[i])
 		{
 			i++;
 		}
 		// Reaching point 3 sends it back to 0, so i never reaches 4 and the array index stays in
 		// range.
-		if(transform.position == pahtsPoitns[3])
+		if(transform.position == pathPoints[3])
 		{
 			i = 0;
 		}

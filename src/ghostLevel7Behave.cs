@@ -9,13 +9,13 @@ public class ghostLevel7Behave : MonoBehaviour
 	//boomb gameObject
 	public GameObject Boomb;
 	//timer
-	private float FireTimer;
+	private float boombTimer;
 	private float fireBollets;
 	private int i;
 	//yellow gameObject
 	public GameObject yelloBullet;
 	//vector 2 holding the paths he goes
-	private Vector3[] pathes = new Vector3[2];
+	private Vector3[] paths = new Vector3[2];
 	void Start() 
 	{
 		level2Transfer.levelToload = 9;
@@ -26,23 +26,23 @@ public class ghostLevel7Behave : MonoBehaviour
 		showHealthBar.enabled = true;
 		i = 0;
 		fireBollets = 4;
-		FireTimer = 10;
-		pathes[0] = new Vector3(8f, 6.5f, 0);
-		pathes[1] = new Vector3(-8f, 6.5f, 0);
+		boombTimer = 10;
+		paths[0] = new Vector3(8f, 6.5f, 0);
+		paths[1] = new Vector3(-8f, 6.5f, 0);
 	}//end of the start method
 	void Update()
 	{
 		//reseets two different timeSs
 		fireBollets -= Time.deltaTime;
-		FireTimer -= Time.deltaTime;
+		boombTimer -= Time.deltaTime;
 		// At 4 units per second one 16-unit leg takes 4 seconds.
-		transform.position = Vector3.MoveTowards(transform.position, pathes[i], 4f * Time.deltaTime);
+		transform.position = Vector3.MoveTowards(transform.position, paths[i], 4f * Time.deltaTime);
 		//using iteration to substitute two values and toggle between two waypoints
-		if(transform.position == pathes[0])
+		if(transform.position == paths[0])
 		{
 			i = 1;
 		}
-		if(transform.position == pathes[1])
+		if(transform.position == paths[1])
 		{
 			i = 0;
 		}
@@ -52,10 +52,10 @@ public class ghostLevel7Behave : MonoBehaviour
 			Instantiate(yelloBullet, transform.position, Quaternion.identity);
 			fireBollets = 1.5f;
 		}
-		if(FireTimer < 0)
+		if(boombTimer < 0)
 		{
 			Instantiate(Boomb, transform.position, Quaternion.identity);
-			FireTimer = randomTimer();
+			boombTimer = randomTimer();
 		}
 	}//end of the update method
 	float randomTimer()

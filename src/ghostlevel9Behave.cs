@@ -14,7 +14,7 @@ public class ghostlevel9Behave : MonoBehaviour {
 	float yellowBulletFireUp;
 	float boombTimer;
 	int i;
-	Vector3[] pathesPoints = new Vector3[3];
+	Vector3[] pathPoints = new Vector3[3];
 	
 	// Use this for initialization
 	void Start () {
@@ -24,9 +24,9 @@ public class ghostlevel9Behave : MonoBehaviour {
        GameObject.Find("gameBrain").GetComponent<RedEnemy6Generator>().enabled = false;
 		// First bat waits 6 s; later ones come every 5 s.
 		timer = 6f;
-		pathesPoints[0] = new Vector3(-8f, 8f, 0f);
-		pathesPoints[1] = new Vector3(8f, 8f, 0f);
-		pathesPoints[2] = new Vector3(0f, 6f, 0f);
+		pathPoints[0] = new Vector3(-8f, 8f, 0f);
+		pathPoints[1] = new Vector3(8f, 8f, 0f);
+		pathPoints[2] = new Vector3(0f, 6f, 0f);
 		i = 0;
 		boombTimer = 8f;
 	}
@@ -37,12 +37,12 @@ public class ghostlevel9Behave : MonoBehaviour {
 		timer -= Time.deltaTime;
 		boombTimer -= Time.deltaTime;
 		// MoveTowards lands exactly on the target, so the equality checks below can match.
-		transform.position = Vector3.MoveTowards(transform.position, pathesPoints[i],  5f * Time.deltaTime);
+		transform.position = Vector3.MoveTowards(transform.position, pathPoints[i],  5f * Time.deltaTime);
 		// Reaching point 2 resets to 0 before the increment, so i never reaches 3 and never
 		// indexes past the array.
-		if (transform.position == pathesPoints[2]) {
+		if (transform.position == pathPoints[2]) {
 			i = 0;
-		} else if (transform.position == pathesPoints[i]) {
+		} else if (transform.position == pathPoints[i]) {
 			i++;
 		}
 		if (timer <= 0) {

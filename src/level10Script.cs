@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// Boss whose health and next level depend on whether gameBrain carries a RedEnemy6Generator.
 /// </summary>
 public class level10Script : MonoBehaviour {
-    Vector3[] pathes = new Vector3[3];
+    Vector3[] paths = new Vector3[3];
     int i;
     float Firetimer;
     public GameObject YelloBullet;
@@ -13,9 +13,9 @@ public class level10Script : MonoBehaviour {
     public bool isLevel10;
 	// Use this for initialization
 	void Start () {
-        pathes[0] = new Vector3(-12f, 8f, 0f);
-        pathes[1] = new Vector3(12f, 8f, 0f);
-        pathes[2] = new Vector3(0f, 6f, 0f);
+        paths[0] = new Vector3(-12f, 8f, 0f);
+        paths[1] = new Vector3(12f, 8f, 0f);
+        paths[2] = new Vector3(0f, 6f, 0f);
         i = 0;
         Firetimer = 0.3f;
 		GameObject parent = GameObject.FindGameObjectWithTag ("uuuppp");
@@ -37,12 +37,12 @@ public class level10Script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         Firetimer -= Time.deltaTime;
-        transform.position = Vector3.MoveTowards (transform.position, pathes [i], 3f * Time.deltaTime);
+        transform.position = Vector3.MoveTowards (transform.position, paths [i], 3f * Time.deltaTime);
 		// Unlike level 9, the increment runs first; the reset on point 2 follows in the same
 		// frame, so i stays within 0..2.
-		if (transform.position == pathes[i]) {
+		if (transform.position == paths[i]) {
 			i += 1;
-		} if (transform.position == pathes[2]) {
+		} if (transform.position == paths[2]) {
             i = 0;
         }
         if (Firetimer <= 0) {

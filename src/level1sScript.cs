@@ -5,23 +5,23 @@ using UnityEngine.UI;
 /// Boss cycling 0 → 1 → 2 → 0 at 2 units per second and firing every 3 s.
 /// </summary>
 public class level1sScript : MonoBehaviour {
-    Vector3[] pointsTry = new Vector3[3];
+    Vector3[] pathPoints = new Vector3[3];
 	float fireTimer;
 	float coolDown;
     int currentposition;
 	public GameObject yellowBullet;
-	GameObject parentt;
+	GameObject healthBarObject;
 	// Use this for initialization
 	void Start () {
 		level2Transfer.levelToload = 3;
         fireTimer = 3f;
 		coolDown = 0.5f;
-        pointsTry[0] = new Vector3(0f, 11f, 0f);
-        pointsTry[1] = new Vector3(8f, 7, 0f);
-        pointsTry[2] = new Vector3(-8f, 7, 0f);
+        pathPoints[0] = new Vector3(0f, 11f, 0f);
+        pathPoints[1] = new Vector3(8f, 7, 0f);
+        pathPoints[2] = new Vector3(-8f, 7, 0f);
         currentposition = 0;
-		parentt = GameObject.FindGameObjectWithTag("uuuppp");
-		parentt.GetComponent<ShowGhostHealthBar>().enabled = true;
+		healthBarObject = GameObject.FindGameObjectWithTag("uuuppp");
+		healthBarObject.GetComponent<ShowGhostHealthBar>().enabled = true;
 	}
 	
 	// Update is called once per frame
@@ -35,15 +35,15 @@ public class level1sScript : MonoBehaviour {
 			fireTimer = 3f;
 			
 		}
-        transform.position = Vector3.MoveTowards(transform.position, pointsTry[currentposition], 2f * Time.deltaTime);
+        transform.position = Vector3.MoveTowards(transform.position, pathPoints[currentposition], 2f * Time.deltaTime);
         // All three checks run in one frame; only one can match, since the points differ.
-        if (transform.position == pointsTry[0]) {
+        if (transform.position == pathPoints[0]) {
             currentposition = 1;
         }
-        if (transform.position == pointsTry[1]) {
+        if (transform.position == pathPoints[1]) {
             currentposition = 2;
         }
-        if (transform.position == pointsTry[2]) {
+        if (transform.position == pathPoints[2]) {
             currentposition = 0;
         }
 		if (ghosthealthBar.healthPoints <= 0) {
