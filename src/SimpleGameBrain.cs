@@ -19,8 +19,7 @@ public class SimpleGameBrain : MonoBehaviour {
     void Start () {
         generatedGreen = 0;
         generateEnemyTimer = 2;
-        // Static count of live ships; enemies presumably decrement it, otherwise spawning stops at
-        // two.
+        // Static count of live ships; green and red ships decrement it when destroyed.
         allowedShips = 0;
         stop = false;
         stopGeneratingRocks = false;
