@@ -41,7 +41,7 @@ public class enemy2Behave : MonoBehaviour
 		//if the position of the enemy in the y axis is between 7 and 6 then the enemy fires the laser
 		if((dis < 7f) && (dis > 6f))
 		{
-			//if the withit is true then fire the laser  the laser is a child of the ship so it moves along with it but the it gets destroyed when the ship is out of the screen
+			//if canFireLaser is true then fire the laser  the laser is a child of the ship so it moves along with it but the it gets destroyed when the ship is out of the screen
 			if(canFireLaser) 
 			{
 				//instantiate game object of the laser gameobj so i could destroy it
